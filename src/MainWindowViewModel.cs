@@ -16,17 +16,17 @@ namespace WPF_TreeViewAdv
         {
             // Three levels: Main Node, then Node 1 to 5, with A to C under Node 1, D to F under
             // Node 3 and G to K under Node 4.
-            var childrenL1_2 = new List<TreeNode> { new TreeNode("Node A"), new TreeNode("Node B"), new TreeNode("Node C") };
-            var childrenL2_1 = new List<TreeNode> { new TreeNode("Node D"), new TreeNode("Node E"), new TreeNode("Node F") };
-            var childrenL3_2 = new List<TreeNode> { new TreeNode("Node G"), new TreeNode("Node H"), new TreeNode("Node I"), new TreeNode("Node J"), new TreeNode("Node K") };
+            var node1Children = new List<TreeNode> { new TreeNode("Node A"), new TreeNode("Node B"), new TreeNode("Node C") };
+            var node3Children = new List<TreeNode> { new TreeNode("Node D"), new TreeNode("Node E"), new TreeNode("Node F") };
+            var node4Children = new List<TreeNode> { new TreeNode("Node G"), new TreeNode("Node H"), new TreeNode("Node I"), new TreeNode("Node J"), new TreeNode("Node K") };
 
-            var childrenL0_1 = new List<TreeNode> { new TreeNode("Node 1", childrenL1_2), new TreeNode("Node 2"), new TreeNode("Node 3", childrenL2_1), new TreeNode("Node 4", childrenL3_2), new TreeNode("Node 5") };
+            var mainNodeChildren = new List<TreeNode> { new TreeNode("Node 1", node1Children), new TreeNode("Node 2"), new TreeNode("Node 3", node3Children), new TreeNode("Node 4", node4Children), new TreeNode("Node 5") };
 
             var mainNode = new TreeNode("Main Node");
 
             var l0nodes = new List<TreeNode> { mainNode };
 
-            mainNode.Children = childrenL0_1;
+            mainNode.Children = mainNodeChildren;
 
             // Set last so the single PropertyChanged for Nodes is raised with the tree already
             // complete.
