@@ -24,13 +24,11 @@ namespace WPF_TreeViewAdv
 
             var mainNode = new TreeNode("Main Node");
 
-            var l0nodes = new List<TreeNode> { mainNode };
-
             mainNode.Children = mainNodeChildren;
 
             // Set last so the single PropertyChanged for Nodes is raised with the tree already
             // complete.
-            Nodes = l0nodes;
+            Nodes = new List<TreeNode> { mainNode };
         }
 
         /// <summary>
