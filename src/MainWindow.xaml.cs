@@ -20,7 +20,8 @@ namespace WPF_TreeViewAdv
         {
             DataContext = new MainWindowViewModel();
         }
-		/// <summary>
+
+        /// <summary>
         /// Clears the selected node.
         /// </summary>
         private void ClearSelection()

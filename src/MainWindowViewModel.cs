@@ -43,8 +43,8 @@ namespace WPF_TreeViewAdv
                 OnPropertyChanged(nameof(Nodes));
             }
         }
-		
-		/// <summary>
+
+        /// <summary>
         /// Gets or sets the selected node.
         /// </summary>
         public TreeNode SelectedNode
