@@ -7,7 +7,7 @@ namespace WPF_TreeViewAdv.Tests
     public class MainWindowViewModelTests
     {
         /// <summary>
-        /// Job 1: the sample tree that the window shows, every node expanded.
+        /// The sample tree that the window shows, every node expanded.
         /// </summary>
         [Fact]
         public void SampleTreeHasItsNamesAndNestingAndStartsExpanded()
@@ -24,7 +24,7 @@ namespace WPF_TreeViewAdv.Tests
         }
 
         /// <summary>
-        /// Job 2: a button's name selects its node at any depth and tells the binding; an unknown
+        /// A button's name selects its node at any depth and tells the binding; an unknown
         /// name leaves the selection as it was.
         /// </summary>
         [Fact]
